@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace VelraTro
 {
@@ -8,14 +9,14 @@ namespace VelraTro
 	public class SmaatoBridge
 	{
 		/// <summary>
-		/// Error events carry three strings; the shown code never raises them, so their meaning
-		/// comes only from whatever native callback fills them in. Subscribers must unsubscribe
+		/// Error events carry three strings: the ad space id, the error code and the message that
+		/// the native side reports. Subscribers must unsubscribe
 		/// themselves, since static events keep every handler alive for the life of the app.
 		/// </summary>
 		public static event Action<string, string, string> bannerAdErrorEvent;
 		/// <summary>
-		/// In this build nothing raises the available or click events, so a caller waiting on
-		/// availability before calling a show method will wait forever.
+		/// The available and click events carry the ad space id; a show method may be called
+		/// from an available handler.
 		/// </summary>
 		public static event Action<string> bannerAdAvailableEvent;
 		public static event Action<string> bannerAdClickEvent;
@@ -39,12 +40,68 @@ namespace VelraTro
 		#region Fields
 		
 		/// <summary>
-		/// Declared for serializing calls into the native side, but no method here takes this lock,
-		/// so the stubs give no ordering or exclusion between threads.
+		/// Serializes the calls into the native side: every public method takes it.
 		/// </summary>
 		private static object threadLock = new object();
 		
+		/// <summary>
+		/// Kept so that the callback the native side holds is never collected.
+		/// </summary>
+		private static AdEventCallback adEventCallback;
+		
 		#endregion
+		
+		/// <summary>
+		/// How the native side reports an event of an ad type.
+		/// </summary>
+		private delegate void AdEventCallback(string aAdType, string aEvent, string aArg1, string aArg2, string aArg3);
+		
+		[DllImport("__Internal")]
+		private static extern void _smaatoSetAdEventCallback(AdEventCallback aCallback);
+		
+		[DllImport("__Internal")]
+		private static extern void _smaatoCreateAd(string aAdType, int aPubID, int aAdSpaceID, int aWidth, int aHeight, bool aIsDebug);
+		
+		[DllImport("__Internal")]
+		private static extern void _smaatoShowAd(string aAdType);
+		
+		[DllImport("__Internal")]
+		private static extern void _smaatoRemoveAd(string aAdType);
+		
+		/// <summary>
+		/// Calls the native side under the lock, handing it the callback once first.
+		/// </summary>
+		private static void CallNative(Action aCall)
+		{
+			lock (threadLock)
+			{
+				if (adEventCallback == null)
+				{
+					adEventCallback = OnAdEvent;
+					_smaatoSetAdEventCallback(adEventCallback);
+				}
+				aCall();
+			}
+		}
+		
+		/// <summary>
+		/// Raises the event of that ad type and event.
+		/// </summary>
+		private static void OnAdEvent(string aAdType, string aEvent, string aArg1, string aArg2, string aArg3)
+		{
+			switch (aAdType + " " + aEvent)
+			{
+				case "banner available": bannerAdAvailableEvent?.Invoke(aArg1); break;
+				case "banner click": bannerAdClickEvent?.Invoke(aArg1); break;
+				case "banner error": bannerAdErrorEvent?.Invoke(aArg1, aArg2, aArg3); break;
+				case "medium available": mediumAdAvailableEvent?.Invoke(aArg1); break;
+				case "medium click": mediumAdClickEvent?.Invoke(aArg1); break;
+				case "medium error": mediumAdErrorEvent?.Invoke(aArg1, aArg2, aArg3); break;
+				case "interstitial available": interstitialAdAvailableEvent?.Invoke(aArg1); break;
+				case "interstitial click": interstitialAdClickEvent?.Invoke(aArg1); break;
+				case "interstitial error": interstitialAdErrorEvent?.Invoke(aArg1, aArg2, aArg3); break;
+			}
+		}
 		
 		/// <summary>
 		/// Instantiates a banner. Make sure to setup your banner
@@ -57,6 +114,7 @@ namespace VelraTro
 		/// <param name="aIsDebug"> Is debug flag. </param>
 		public static void CreateBannerAd(int aPubID, int aAdSpaceID, int aWidth, int aHeight, bool aIsDebug)
 		{
+			CallNative(() => _smaatoCreateAd("banner", aPubID, aAdSpaceID, aWidth, aHeight, aIsDebug));
 		}
 		
 		/// <summary>
@@ -70,6 +128,7 @@ namespace VelraTro
 		/// <param name="aIsDebug"> Is debug flag. </param>
 		public static void CreateMediumAd(int aPubID, int aAdSpaceID, int aWidth, int aHeight, bool aIsDebug)
 		{
+			CallNative(() => _smaatoCreateAd("medium", aPubID, aAdSpaceID, aWidth, aHeight, aIsDebug));
 		}
 		
 		/// <summary>
@@ -82,6 +141,7 @@ namespace VelraTro
 		/// <param name="aIsDebug"> Is debug flag. </param>
 		public static void CreateInterstitialAd(int aPubID, int aAdSpaceID, bool aIsDebug)
 		{
+			CallNative(() => _smaatoCreateAd("interstitial", aPubID, aAdSpaceID, 0, 0, aIsDebug));
 		}
 		
 		/// <summary>
@@ -89,6 +149,7 @@ namespace VelraTro
 		/// </summary>
 		public static void RemoveBannerAd()
 		{
+			CallNative(() => _smaatoRemoveAd("banner"));
 		}
 		
 		/// <summary>
@@ -96,6 +157,7 @@ namespace VelraTro
 		/// </summary>
 		public static void RemoveMediumAd()
 		{
+			CallNative(() => _smaatoRemoveAd("medium"));
 		}
 		
 		/// <summary>
@@ -103,6 +165,7 @@ namespace VelraTro
 		/// </summary>
 		public static void RemoveInterstitialAd()
 		{
+			CallNative(() => _smaatoRemoveAd("interstitial"));
 		}
 		
 		/// <summary>
@@ -110,6 +173,7 @@ namespace VelraTro
 		/// </summary>
 		public static void ShowBannerAd()
 		{
+			CallNative(() => _smaatoShowAd("banner"));
 		}
 		
 		/// <summary>
@@ -117,6 +181,7 @@ namespace VelraTro
 		/// </summary>
 		public static void ShowMediumAd()
 		{
+			CallNative(() => _smaatoShowAd("medium"));
 		}
 		
 		/// <summary>
@@ -124,6 +189,7 @@ namespace VelraTro
 		/// </summary>
 		public static void ShowInterstitialAd()
 		{
+			CallNative(() => _smaatoShowAd("interstitial"));
 		}
 	}
 }
